@@ -101,7 +101,7 @@ namespace NLStatsIo
                             ip.FromNetworkMask(zoneRangeList.get_item(j).attributes.getNamedItem("addr").text,
                                 zoneRangeList.get_item(j).attributes.getNamedItem("mask").text);
                         else if (zoneRangeList.get_item(j).attributes.getNamedItem("start") != null)
-                            ip.FromNetworkMask(zoneRangeList.get_item(j).attributes.getNamedItem("start").text,
+                            ip = new StatsIpPair(zoneRangeList.get_item(j).attributes.getNamedItem("start").text,
                                 zoneRangeList.get_item(j).attributes.getNamedItem("end").text);
                         z.AddIpRange(ip);
                     }

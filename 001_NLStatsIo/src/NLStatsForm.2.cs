@@ -149,6 +149,8 @@ namespace NLStatsIo
             if (object.ReferenceEquals(_node, node) == true)
                 return;
 
+            _node = node;
+
             if (node != null)
             {
                 // Set filters
@@ -240,11 +242,14 @@ namespace NLStatsIo
 			{
 
 				// Both flags must be cleared before the restart, because GetAndDisplayStats_START
-				// returns immediately while recvDataInProgress is set.
+				// returns immediately while recvDataInProgress is set. The load restarts for the
+				// node selected meanwhile, which SetNode then takes as a new node.
 				nodeChanged = false;
 				recvDataInProgress = false;
 
-				GetAndDisplayStats();
+				INLNode node = _node;
+				_node = null;
+				SetNode(node);
             }
             else
             {
@@ -269,6 +274,52 @@ namespace NLStatsIo
 			this.SetBaseClient(baseCli);
         }
 
+		/// <summary>
+		/// Called by ShowStatsWindow: keeps the host's client, follows its node selection, fills the
+		/// captions, the time tree and the lists, and connects to the local service.
+		/// </summary>
+		public void SetClient(NLClient client)
+		{
+			_client = client;
+			_client.OnNodeSelected += new _INLClientEvents_OnNodeSelectedEventHandler(this.client_OnNodeSelected);
+
+			SetAllLangStrings();
+			GenerateTreeView();
+			GenerateAllComponents();
+			ConnectToLocalBaseClient();
+		}
+
+		/// <summary>
+		/// Moves the select answers and state changes from the old base client to the new one.
+		/// </summary>
+		private void SetBaseClient(NLBaseClient baseClient)
+		{
+			if (_bc != null)
+			{
+				_bc.OnStatsSelect -= new _INLBaseClientEvents_OnStatsSelectEventHandler(this.baseCli_OnStatsSelect);
+				_bc.OnStateChange -= new _INLBaseClientEvents_OnStateChangeEventHandler(this.baseCli_OnStateChanged);
+			}
+
+			_bc = baseClient;
+
+			if (_bc != null)
+			{
+				_bc.OnStatsSelect += new _INLBaseClientEvents_OnStatsSelectEventHandler(this.baseCli_OnStatsSelect);
+				_bc.OnStateChange += new _INLBaseClientEvents_OnStateChangeEventHandler(this.baseCli_OnStateChanged);
+			}
+		}
+
+		private void NLStatsForm_Disposed(object sender, EventArgs e)
+		{
+			if (_client != null)
+			{
+				_client.OnNodeSelected -= new _INLClientEvents_OnNodeSelectedEventHandler(this.client_OnNodeSelected);
+			}
+
+			SetBaseClient(null);
+			_timer.Stop();
+		}
+
 		private void baseCli_OnStateChanged(NLBaseClient baseClient)
 		{
 
@@ -280,10 +331,10 @@ namespace NLStatsIo
 
 			switch (baseClient.State)
 			{
-				case _NLBaseClientStateEnum.NLBCS_Connected:
+				case _NLBaseClientStateEnum.StateConnected:
 					SetNode(null);
 					break;
-				case _NLBaseClientStateEnum.NLBCS_Disconnected:
+				case _NLBaseClientStateEnum.StateDisconnected:
 					SetBaseClient(null);
 					SetNode(null);
 					break;
@@ -517,7 +568,7 @@ namespace NLStatsIo
 						// Year columns are cumulative month ends. In a non-leap year January gives
 						// 31·86400 = 2678400, and February adds 28·86400 to give 5097600. Each
 						// factor therefore marks the end of its month, measured from 1 January.
-						factors[i] = i == 0 ? (ulong)(60 * 60 * 24 * System.DateTime.DaysInMonth(stats.Time.Year, ((int)next))) : (ulong)(60 * 60 * 24 * System.DateTime.DaysInMonth(stats.Time.Year, ((int)next)) + factors[i - 1]);
+						factors[i] = i == 0 ? (ulong)(60 * 60 * 24 * System.DateTime.DaysInMonth(stats.Time.Year, ((int)next))) : (ulong)(60 * 60 * 24 * System.DateTime.DaysInMonth(stats.Time.Year, ((int)next))) + factors[i - 1];
 						break;
 
 					case StatsType.Interval:
@@ -759,7 +810,7 @@ namespace NLStatsIo
 					}
 					else if (xranges[j].attributes.getNamedItem("start") != null)
 					{
-						range.FromNetworkMask(xranges[j].attributes.getNamedItem("start").text, xranges[j].attributes.getNamedItem("end").text);
+						range = new StatsIpPair(xranges[j].attributes.getNamedItem("start").text, xranges[j].attributes.getNamedItem("end").text);
 					}
 
 					zone.AddIpRange(range);
@@ -2184,7 +2235,7 @@ namespace NLStatsIo
             this.chartStats.ChartAreas[0].AxisY.LabelAutoFitMinFontSize = 7;
 			this.chartStats.ChartAreas[0].AxisY.IntervalAutoMode = System.Windows.Forms.DataVisualization.Charting.IntervalAutoMode.VariableCount;
 			this.chartStats.ChartAreas[0].AxisY.Title = this.FormatChartAxisYTitle();
-			this.chartStats.ChartAreas[0].AxisY.Maximum = ((stats.Data.maxIn > stats.Data.maxOut) ? stats.Data.maxIn : stats.Data.maxOut) / this.GetAxisYDivider();
+			this.chartStats.ChartAreas[0].AxisY.Maximum = ZMax / this.GetAxisYDivider();
 			this.chartStats.ChartAreas[0].AxisX.IsMarginVisible = true;
 			this.chartStats.ChartAreas[0].AxisX.Title = this.FormatChartAxisXTitle();
 			this.chartStats.ChartAreas[0].IsSameFontSizeForAllAxes = false;
@@ -2438,8 +2489,8 @@ namespace NLStatsIo
 					break;
 
 				case StatsIntervalType.Year:
-					t1 = DateTime.Parse(dt.ToShortDateString()).AddDays(-dt.Day).AddMonths(-dt.Month);
-					t2 = DateTime.Parse(df.ToShortDateString()).AddDays(-df.Day).AddMonths(-df.Month);
+					t1 = DateTime.Parse(dt.ToShortDateString()).AddDays(-dt.Day + 1).AddMonths(-dt.Month + 1);
+					t2 = DateTime.Parse(df.ToShortDateString()).AddDays(-df.Day + 1).AddMonths(-df.Month + 1);
 					break;
 
 				default:

@@ -4,22 +4,8 @@ using System.Globalization;
 
 namespace NLStatsIo
 {
-	public class NLStatsTimeTreeViewNode : TreeNode
+	public partial class NLStatsTimeTreeViewNode : TreeNode
 	{
-		private DateTime time;
-		private StatsType type;
-		
-		public DateTime Time
-		{
-			get { return time; }
-			set { time = value; }
-		}
-
-		public StatsType Type
-		{
-			get { return type; }
-			set { type = value; }
-		}
 		/// <summary>
 		/// A non-null text is passed to every child too, so the whole generated subtree shares that
 		/// one label.

@@ -12,7 +12,7 @@ namespace NLStatsIo
 	/// <summary>
 	///   class used for TreeViewItem containg time nodes
 	/// </summary>
-	public class NLStatsTimeTreeViewNode : TreeNode
+	public partial class NLStatsTimeTreeViewNode : TreeNode
 	{
 		private StatsType type;
 		private DateTime time;

@@ -37,10 +37,21 @@ namespace NLBaseCliLib
         void Reconnect();
         [DispId(0x60020006), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Disconnect();
+        [DispId(0x60020007)]
+        _NLBaseClientStateEnum State { [DispId(0x60020007), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         [DispId(0x60020008), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Load();
         [DispId(0x60020009), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.Interface)]
         NLBaseCliLib.INLNode GetNodeById([In] ulong nodeId);
+        [DispId(0x6002000a)]
+        bool ConnectedLocally { [DispId(0x6002000a), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(0x6002000b)]
+        string LocalUsersAndGroups { [DispId(0x6002000b), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)] get; }
+        /// <summary>
+        /// The service's settings as an MSXML2 DOM document, handed out through IDispatch.
+        /// </summary>
+        [DispId(0x6002000c)]
+        object SettingsXmlDocument { [DispId(0x6002000c), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.IDispatch)] get; }
         [DispId(0x6002000f), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)]
         string GetZoneIdFromZoneIndex([In] uint zoneIx);
         /// <summary>
