@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -99,6 +100,34 @@ public sealed class StatsWindow : IDisposable
 	}
 
 	public string Title { get { return Chart.Titles[0].Text; } }
+
+	/// <summary>
+	/// A point where the chart painted an element of this kind (a column of the point index, or a
+	/// legend item of the index), searched from the bottom up.
+	/// </summary>
+	public Point Where(ChartElementType type, int index)
+	{
+		for (int y = Chart.Height - 1; y > 0; y -= 3)
+		{
+			for (int x = 0; x < Chart.Width; x += 2)
+			{
+				HitTestResult hit = Chart.HitTest(x, y);
+				if (hit.ChartElementType == type && (type == ChartElementType.DataPoint ? hit.PointIndex == index : hit.Object == Chart.Legends[0].CustomItems[index]))
+					return new Point(x, y);
+			}
+		}
+		throw new InvalidOperationException("not painted");
+	}
+
+	/// <summary>
+	/// The mouse on the chart, through the window's own handlers.
+	/// </summary>
+	public void Mouse(string what, Point at)
+	{
+		typeof(Control).GetMethod("OnMouse" + what, BindingFlags.NonPublic | BindingFlags.Instance)
+			.Invoke(Chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+		WaitLoaded();
+	}
 
 	/// <summary>
 	/// Answers the next modal window that handle takes, from inside its message loop.

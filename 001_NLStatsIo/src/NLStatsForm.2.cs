@@ -433,8 +433,9 @@ namespace NLStatsIo
 
 		/// <summary>
 		/// Column count per view. A Month view has one column per day, such as 28 to 31. Interval
-		/// counts include both ends: a Day interval from the 1st to the 3rd gives 3. Month and Year
-		/// intervals are estimated from 30- and 365-day blocks. An unknown type gives 0 columns.
+		/// counts include both ends: a Day interval from the 1st to the 3rd gives 3. Month intervals
+		/// count calendar months; Year intervals are estimated from 365-day blocks. An unknown type
+		/// gives 0 columns.
 		/// </summary>
 		private ulong GetNumberOfValues()
 		{
@@ -463,7 +464,7 @@ namespace NLStatsIo
 						case StatsIntervalType.Hour:
 							return (ulong)(span.Hours + (span.Days * 24) + 1);
 						case StatsIntervalType.Month:
-							return (ulong)(span.Days / 30 + 1);
+							return (ulong)((stats.Time2.Year - stats.Time.Year) * 12 + stats.Time2.Month - stats.Time.Month + 1);
 						case StatsIntervalType.Year:
 							return (ulong)(span.Days / 365 + 1);
 

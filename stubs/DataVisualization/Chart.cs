@@ -144,10 +144,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     }
                 }
 
-                // X axis labels: the point number (index + 1) under every LabelStep-th slot.
+                // X axis labels: the category name, or else the point number (index + 1), under every
+                // LabelStep-th slot.
                 for (int k = 0; k < layout.Slots; k += layout.LabelStep)
                 {
-                    g.DrawString((k + 1).ToString(), Font, Brushes.Black, new PointF(plot.X + (k + 0.5f) * layout.SlotWidth, plot.Bottom + 2), topCentre);
+                    string name = (Series.Count > 0 && k < Series[0].Points.Count) ? Series[0].Points[k].AxisLabel : null;
+                    g.DrawString(name ?? (k + 1).ToString(), Font, Brushes.Black, new PointF(plot.X + (k + 0.5f) * layout.SlotWidth, plot.Bottom + 2), topCentre);
                 }
 
                 if (area != null)

@@ -108,6 +108,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         // The first Y value.
         public double YValue { get; set; }
         public string Label { get; set; }
+        // The category name of a point added with a string X, shown under its column.
+        public string AxisLabel { get; set; }
     }
 
     public class DataPointCollection
@@ -121,7 +123,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public int AddXY(object x, params object[] y)
         {
             double xValue = (x is DateTime) ? ((DateTime)x).ToOADate() : (x is string) ? 0 : Convert.ToDouble(x);
-            items.Add(new DataPoint { XValue = xValue, YValue = Convert.ToDouble(y[0]) });
+            items.Add(new DataPoint { XValue = xValue, YValue = Convert.ToDouble(y[0]), AxisLabel = x as string });
             return items.Count - 1;
         }
     }
