@@ -43,6 +43,8 @@ public sealed class StatsWindow : IDisposable
 		return typeof(NLStatsForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
 	}
 
+	private static Exception failure;
+
 	public Chart Chart { get { return Get<Chart>("chartStats"); } }
 	public TreeView Tree { get { return Get<TreeView>("treeViewStatsTime"); } }
 	public ChartArea Area { get { return Chart.ChartAreas[0]; } }
@@ -59,6 +61,10 @@ public sealed class StatsWindow : IDisposable
 			Assert.True(watch.ElapsedMilliseconds < 30000, "the load did not end");
 			Application.DoEvents();
 		} while (Loading);
+		Exception failed = failure;
+		failure = null;
+		if (failed != null)
+			throw new Exception("a check in a modal window failed", failed);
 	}
 
 	public void Click(string button)
@@ -134,14 +140,26 @@ public sealed class StatsWindow : IDisposable
 	/// </summary>
 	public static void WhenShown(Func<Form, bool> handle)
 	{
+		failure = null;
 		System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 		timer.Tick += delegate
 		{
 			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
 			{
-				if (f.Visible && handle(f))
+				try
 				{
+					if (f.Visible && handle(f))
+					{
+						timer.Stop();
+						return;
+					}
+				}
+				catch (Exception e)
+				{
+					// A failed check closes the modal window, so the test goes on to report it.
 					timer.Stop();
+					failure = e;
+					f.Close();
 					return;
 				}
 			}
