@@ -25,10 +25,15 @@ namespace NLBaseCliLib
 			SqliteFunction.RegisterFunction(typeof(IpAddressCollation));
 		}
 
+		private static string Beside(string name)
+		{
+			return Path.Combine(Path.GetDirectoryName(typeof(NLBaseClientClass).Assembly.Location), name);
+		}
+
 		private static string FileSetting(string variable, string defaultName)
 		{
 			string path = Environment.GetEnvironmentVariable(variable);
-			return string.IsNullOrEmpty(path) ? Path.Combine(Path.GetDirectoryName(typeof(NLBaseClientClass).Assembly.Location), defaultName) : path;
+			return string.IsNullOrEmpty(path) ? Beside(defaultName) : path;
 		}
 
 		public _NLBaseClientStateEnum State
@@ -49,7 +54,7 @@ namespace NLBaseCliLib
 			{
 				if (Convert.ToInt64(cmd.ExecuteScalar()) == 0)
 				{
-					cmd.CommandText = File.ReadAllText(FileSetting("NL_STATS_SCHEMA", "stats-schema.sql"));
+					cmd.CommandText = File.ReadAllText(Beside("stats-schema.sql"));
 					cmd.ExecuteNonQuery();
 				}
 			}
