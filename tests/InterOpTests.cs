@@ -38,6 +38,11 @@ public class InterOpTests
 			NLBaseClient bc = (NLBaseClient)w.Field("_bc");
 			Assert.Equal(_NLBaseClientStateEnum.StateConnected, bc.State);
 			Assert.True(bc.ConnectedLocally);
+			// Filters..., the link and Refresh need a chart, so they wait for the first load.
+			string[] needChart = { "buttonFilters", "linkLabelFilters", "buttonRefresh" };
+			Assert.All(needChart, name => Assert.False(w.Get<Control>(name).Enabled));
+			w.Select(w.Node("Today"));
+			Assert.All(needChart, name => Assert.True(w.Get<Control>(name).Enabled));
 		}
 	}
 

@@ -45,6 +45,7 @@ public class NodeTests
 	{
 		StatsFile.Create();
 		StatsFile.Add(DateTime.Today.AddHours(6), "/usr/bin/wget", "root", "8.8.8.8", 300, 30);
+		StatsFile.Add(DateTime.Today.AddHours(5), "/usr/bin/curl", "root", "8.8.8.8", 100, 10);
 		NLBaseClientClass bc = ConnectedBaseClient();
 		using (StatsWindow w = new StatsWindow())
 		{
@@ -54,6 +55,15 @@ public class NodeTests
 			w.WaitLoaded();
 			Assert.Equal("wget - " + Date, w.Title);
 			Assert.Equal(300, w.Values("DL")[6]);
+
+			// A node of another base client, picked during a tree load, ends the load of the old one.
+			w.Tree.SelectedNode = w.Node("This Year");
+			Assert.True(w.Loading);
+			w.Client.SelectNode(new NLAppNode(ConnectedBaseClient(), "/usr/bin/curl"));
+			w.WaitLoaded();
+			Assert.Equal("curl - " + Date, w.Title);
+			Assert.Equal(new double[] { 100, 0 }, new[] { w.Values("DL")[5], w.Values("DL")[6] });
+			Assert.True(w.Get<System.Windows.Forms.Button>("buttonRefresh").Enabled);
 		}
 	}
 

@@ -214,13 +214,14 @@ public class WindowTests
 			w.Select(w.Node("Today"));
 			string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
-			foreach (string ending in new[] { "png", "jpg", "svg" })
+			foreach (string ending in new[] { "png", "jpg", "emf", "svg" })
 			{
 				StatsWindow.AnswerFileDialog(Path.Combine(dir, "chart." + ending));
 				w.Get<Button>("buttonSave").PerformClick();
 			}
 			Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, File.ReadAllBytes(Path.Combine(dir, "chart.png")).Take(4));
 			Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(Path.Combine(dir, "chart.jpg")).Take(2));
+			Assert.Equal(" EMF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(dir, "chart.emf")), 40, 4));
 			// Any other ending is written as a bitmap.
 			Assert.Equal(new byte[] { (byte)'B', (byte)'M' }, File.ReadAllBytes(Path.Combine(dir, "chart.svg")).Take(2));
 		}

@@ -294,10 +294,15 @@ namespace NLStatsIo
 		/// </summary>
 		private void SetBaseClient(NLBaseClient baseClient)
 		{
+			if (object.ReferenceEquals(_bc, baseClient))
+				return;
+
 			if (_bc != null)
 			{
 				_bc.OnStatsSelect -= new _INLBaseClientEvents_OnStatsSelectEventHandler(this.baseCli_OnStatsSelect);
 				_bc.OnStateChange -= new _INLBaseClientEvents_OnStateChangeEventHandler(this.baseCli_OnStateChanged);
+				// The old client's pending answer can no longer arrive, so its load ends here.
+				recvDataInProgress = nodeChanged = false;
 			}
 
 			_bc = baseClient;
@@ -2668,6 +2673,7 @@ namespace NLStatsIo
 			// buttonFilters
 			// 
 			this.buttonFilters.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.buttonFilters.Enabled = false;
 			this.buttonFilters.Location = new System.Drawing.Point(562, 8);
 			this.buttonFilters.Name = "buttonFilters";
 			this.buttonFilters.Size = new System.Drawing.Size(80, 25);
@@ -2792,6 +2798,7 @@ namespace NLStatsIo
 			// buttonRefresh
 			// 
 			this.buttonRefresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.buttonRefresh.Enabled = false;
 			this.buttonRefresh.Location = new System.Drawing.Point(648, 8);
 			this.buttonRefresh.Name = "buttonRefresh";
 			this.buttonRefresh.Size = new System.Drawing.Size(80, 25);
@@ -2803,6 +2810,7 @@ namespace NLStatsIo
 			// linkLabelFilters
 			// 
 			this.linkLabelFilters.AutoSize = true;
+			this.linkLabelFilters.Enabled = false;
 			this.linkLabelFilters.Location = new System.Drawing.Point(12, 9);
 			this.linkLabelFilters.Name = "linkLabelFilters";
 			this.linkLabelFilters.Size = new System.Drawing.Size(106, 13);

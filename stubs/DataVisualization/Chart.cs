@@ -1,13 +1,15 @@
 // Stand-in for the chart library's Chart control: a plain renderer replacement, because Mono's
 // copy throws NotImplementedException. It draws the first title, a plot of columns (side by side,
-// or stacked when the first series is StackedColumn) with their labels, the axis titles and a row
-// of custom legend items. One layout method serves painting, SaveImage and HitTest, so a hit
-// test answers from where the chart painted.
+// or stacked when the first series is StackedColumn) with their labels, the X axis labels, the axis
+// titles and a row of custom legend items. One layout method serves painting, SaveImage and
+// HitTest, so a hit test answers from where the chart painted.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using System.IO;
+using System.Runtime.InteropServices;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
@@ -89,7 +91,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 case ChartImageFormat.Gif: imageFormat = ImageFormat.Gif; break;
                 case ChartImageFormat.Png: imageFormat = ImageFormat.Png; break;
                 case ChartImageFormat.Tiff: imageFormat = ImageFormat.Tiff; break;
-                default: throw new NotSupportedException("This chart cannot save the " + format + " format.");
+                default: imageFormat = null; break;
             }
 
             using (Bitmap bitmap = new Bitmap(ClientSize.Width, ClientSize.Height))
@@ -98,7 +100,74 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 {
                     Draw(g, bitmap.Size);
                 }
-                bitmap.Save(fileName, imageFormat);
+                if (imageFormat != null)
+                {
+                    bitmap.Save(fileName, imageFormat);
+                }
+                else
+                {
+                    SaveEmf(fileName, bitmap);
+                }
+            }
+        }
+
+        // libgdiplus cannot record a metafile, so the EMF file is written here: a header record,
+        // the painted chart as one 32-bit bottom-up bitmap record, and the end record.
+        private static void SaveEmf(string fileName, Bitmap bitmap)
+        {
+            const int HeaderSize = 88, StretchFixedSize = 80, BitmapInfoSize = 40, EofSize = 20;
+            int width = bitmap.Width, height = bitmap.Height, bitsSize = width * height * 4;
+            int stretchSize = StretchFixedSize + BitmapInfoSize + bitsSize;
+            // The frame is in hundredths of a millimetre, at 96 pixels per inch.
+            int frameWidth = width * 2540 / 96, frameHeight = height * 2540 / 96;
+
+            using (BinaryWriter w = new BinaryWriter(File.Create(fileName)))
+            {
+                // EMR_HEADER: bounds in pixels, frame, signature " EMF", version, file size, record
+                // count, handles, no description or palette, the device in pixels and millimetres.
+                w.Write(1); w.Write(HeaderSize);
+                w.Write(0); w.Write(0); w.Write(width - 1); w.Write(height - 1);
+                w.Write(0); w.Write(0); w.Write(frameWidth - 1); w.Write(frameHeight - 1);
+                w.Write(0x464D4520); w.Write(0x10000);
+                w.Write(HeaderSize + stretchSize + EofSize); w.Write(3);
+                w.Write((short)1); w.Write((short)0);
+                w.Write(0); w.Write(0); w.Write(0);
+                w.Write(width); w.Write(height);
+                w.Write(frameWidth / 100); w.Write(frameHeight / 100);
+
+                // EMR_STRETCHDIBITS: bounds, destination, source, where the bitmap info and bits
+                // lie in the record, DIB_RGB_COLORS, SRCCOPY, destination size.
+                w.Write(0x51); w.Write(stretchSize);
+                w.Write(0); w.Write(0); w.Write(width - 1); w.Write(height - 1);
+                w.Write(0); w.Write(0);
+                w.Write(0); w.Write(0); w.Write(width); w.Write(height);
+                w.Write(StretchFixedSize); w.Write(BitmapInfoSize);
+                w.Write(StretchFixedSize + BitmapInfoSize); w.Write(bitsSize);
+                w.Write(0); w.Write(0x00CC0020);
+                w.Write(width); w.Write(height);
+
+                // BITMAPINFOHEADER: 1 plane, 32 bits, BI_RGB, 3780 pixels per metre.
+                w.Write(BitmapInfoSize); w.Write(width); w.Write(height);
+                w.Write((short)1); w.Write((short)32);
+                w.Write(0); w.Write(bitsSize); w.Write(3780); w.Write(3780); w.Write(0); w.Write(0);
+
+                BitmapData data = bitmap.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format32bppRgb);
+                try
+                {
+                    byte[] row = new byte[width * 4];
+                    for (int y = height - 1; y >= 0; y--)
+                    {
+                        Marshal.Copy(IntPtr.Add(data.Scan0, y * data.Stride), row, 0, row.Length);
+                        w.Write(row);
+                    }
+                }
+                finally
+                {
+                    bitmap.UnlockBits(data);
+                }
+
+                // EMR_EOF: no palette entries; the palette offset, then the record size again.
+                w.Write(0x0E); w.Write(EofSize); w.Write(0); w.Write(16); w.Write(EofSize);
             }
         }
 
@@ -144,12 +213,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     }
                 }
 
-                // X axis labels: the category name, or else the point number (index + 1), under every
-                // LabelStep-th slot.
+                // X axis labels under every LabelStep-th slot.
                 for (int k = 0; k < layout.Slots; k += layout.LabelStep)
                 {
-                    string name = (Series.Count > 0 && k < Series[0].Points.Count) ? Series[0].Points[k].AxisLabel : null;
-                    g.DrawString(name ?? (k + 1).ToString(), Font, Brushes.Black, new PointF(plot.X + (k + 0.5f) * layout.SlotWidth, plot.Bottom + 2), topCentre);
+                    g.DrawString(XLabel(k), Font, Brushes.Black, new PointF(plot.X + (k + 0.5f) * layout.SlotWidth, plot.Bottom + 2), topCentre);
                 }
 
                 if (area != null)
@@ -177,6 +244,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     g.DrawString(box.Item.Name ?? "", Font, Brushes.Black, box.Text.Location);
                 }
             }
+        }
+
+        // The X axis label of a slot: the category name of a point added with a string X, else its X
+        // as a date in the axis label format, else the point number (index + 1).
+        private string XLabel(int k)
+        {
+            if (Series.Count == 0 || k >= Series[0].Points.Count)
+            {
+                return (k + 1).ToString();
+            }
+            DataPoint point = Series[0].Points[k];
+            string format = (ChartAreas.Count > 0) ? ChartAreas[0].AxisX.LabelStyle.Format : null;
+            if (point.AxisLabel != null || string.IsNullOrEmpty(format))
+            {
+                return point.AxisLabel ?? (k + 1).ToString();
+            }
+            return DateTime.FromOADate(point.XValue).ToString(format);
         }
 
         // Text turned a quarter to the left, centred in r.
@@ -271,7 +355,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     return layout;
                 }
                 layout.SlotWidth = plot.Width / layout.Slots;
-                layout.LabelStep = Math.Max(1, (int)Math.Ceiling((g.MeasureString(layout.Slots.ToString(), Font).Width + 4) / layout.SlotWidth));
+                // The step is set by the widest label, so that no two labels overlap.
+                float labelWidth = 0;
+                for (int k = 0; k < layout.Slots; k++)
+                {
+                    labelWidth = Math.Max(labelWidth, g.MeasureString(XLabel(k), Font).Width);
+                }
+                layout.LabelStep = Math.Max(1, (int)Math.Ceiling((labelWidth + 4) / layout.SlotWidth));
                 if (shown.Count == 0)
                 {
                     return layout;
