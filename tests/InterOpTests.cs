@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using NLBaseCliLib;
+using NLClientAppLib;
 using NLStatsIo;
 using Xunit;
 
@@ -41,7 +44,10 @@ public class InterOpTests
 			// Filters..., the link and Refresh need a chart, so they wait for the first load.
 			string[] needChart = { "buttonFilters", "linkLabelFilters", "buttonRefresh" };
 			Assert.All(needChart, name => Assert.False(w.Get<Control>(name).Enabled));
+			// A string that the client's language lacks takes the window's default.
+			((Dictionary<string, string>)typeof(NLClientClass).GetField("langStrings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w.Client)).Remove("LBL_STATS_AXISX");
 			w.Select(w.Node("Today"));
+			Assert.Equal("Time [Hours]", w.Area.AxisX.Title);
 			Assert.All(needChart, name => Assert.True(w.Get<Control>(name).Enabled));
 		}
 	}

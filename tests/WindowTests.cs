@@ -191,6 +191,7 @@ public class WindowTests
 			w.Get<CheckBox>("checkBox3D").Checked = true;
 			Assert.False(w.Loading);
 			Assert.Equal(SeriesChartType.StackedColumn, w.Chart.Series[0].ChartType);
+			Assert.Equal(SeriesChartType.StackedColumn, w.Chart.Series[1].ChartType);
 			Assert.Equal(AxisEnabled.True, w.Area.AxisY2.Enabled);
 			Assert.Equal("Transferred data [KiloBits]", w.Area.AxisY2.Title);
 			Assert.Equal(w.Area.AxisY.Maximum * 8, w.Area.AxisY2.Maximum, 6);
@@ -201,6 +202,7 @@ public class WindowTests
 			w.Get<CheckBox>("checkBoxStacked").Checked = false;
 			Assert.Equal(AxisEnabled.False, w.Area.AxisY2.Enabled);
 			Assert.Equal(SeriesChartType.Column, w.Chart.Series[0].ChartType);
+			Assert.Equal(SeriesChartType.Column, w.Chart.Series[1].ChartType);
 		}
 	}
 

@@ -108,7 +108,7 @@ namespace NLStatsIo
                 langStr = _client.GetLangString(id);
 
             if (langStr == null || langStr.Equals(""))
-                return "null";
+                return defVal;
 
             return langStr;
         }
@@ -942,7 +942,7 @@ namespace NLStatsIo
 				condition += ")";
 			}
 
-			if (stats.Filters != null && stats.Filters.IpsCnn != null && stats.Filters.IpsCnn.Count > 0)
+			if (stats.Filters != null && stats.Filters.IpsCnn != null && stats.Filters.IpsCnn.Exists(p => p.LocalIp.Length > 0 || p.RemoteIp.Length > 0))
 			{
 
 				condition += " AND (";
@@ -968,9 +968,9 @@ namespace NLStatsIo
 						continue;
 					}
 
-					// Not last
+					// Not the last pair with an address
 
-					if ((i + 1) < stats.Filters.IpsCnn.Count)
+					if (stats.Filters.IpsCnn.FindIndex(i + 1, p => p.LocalIp.Length > 0 || p.RemoteIp.Length > 0) >= 0)
 					{
 						condition += "OR ";
 					}
@@ -2231,7 +2231,7 @@ namespace NLStatsIo
 				this.chartStats.ChartAreas[0].AxisX.IntervalType = this.GetDateTimeIntervalType();
 			}
 
-                this.chartStats.Series[0].ChartType = (chartStacked) ? System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedColumn : System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                this.chartStats.Series[0].ChartType = this.chartStats.Series[1].ChartType = (chartStacked) ? System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedColumn : System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
 			this.chartStats.Titles[0].Font = new Font("Arial", 10, FontStyle.Bold);
             this.chartStats.ChartAreas[0].AxisY.TitleFont = this.chartStats.ChartAreas[0].AxisY2.TitleFont = this.chartStats.ChartAreas[0].AxisX.TitleFont = new Font("Arial", 9, FontStyle.Regular);
             this.chartStats.ChartAreas[0].AxisY.ScaleBreakStyle.Enabled = chartScaleBreak;	

@@ -79,7 +79,7 @@ namespace NLStatsIo
 				ret = _client.GetLangString(id);
 			if(ret != null)
 				return ret;
-			return "null";
+			return defVal;
 		}
 
 		/// <summary>
@@ -141,6 +141,7 @@ namespace NLStatsIo
 		{
 			// An unchanged node keeps the current filters and chart.
 			if (_node == node) return;
+			_node = node;
 			// Filters are cleared before the new node may add its application, so the app list
 			// ends up holding at most that one path.
 			ClearFilterData();
@@ -660,8 +661,8 @@ namespace NLStatsIo
 
 			// Pairs use LIKE, so % and _ typed in the IP boxes act as wildcards; a pair with one
 			// side empty filters only the other side, and a fully empty pair is skipped by
-			// continue, which also skips its OR.
-			if(stats.Filters.IpsCnn != null && stats.Filters.IpsCnn.Count > 0)
+			// continue. An OR follows a pair only when a later pair has an address.
+			if(stats.Filters.IpsCnn != null && stats.Filters.IpsCnn.Exists(p => p.LocalIp.Length > 0 || p.RemoteIp.Length > 0))
 			{
 				filterCond += " AND (";
 				for(int i = 0; i < stats.Filters.IpsCnn.Count; i++)
@@ -682,7 +683,7 @@ namespace NLStatsIo
 					else
 						continue;
 
-					if(i+1 < stats.Filters.IpsCnn.Count)
+					if(stats.Filters.IpsCnn.FindIndex(i + 1, p => p.LocalIp.Length > 0 || p.RemoteIp.Length > 0) >= 0)
 						filterCond += "OR ";
 				}
 				filterCond += ")";
@@ -713,7 +714,7 @@ namespace NLStatsIo
 					filterCond += "(RemoteIp < '" + EscapeSql(Convert.ToString(stats.Filters.IpRangesRem[i].Start)) + "' OR ";
 					filterCond +=  "RemoteIp > '" + EscapeSql(Convert.ToString(stats.Filters.IpRangesRem[i].End)) + "') ";
 					if(i+1 < stats.Filters.IpRangesRem.Count)
-						filterCond += "OR ";
+						filterCond += "AND ";
 				}
 				filterCond += ")";
 			}
@@ -1522,7 +1523,7 @@ namespace NLStatsIo
 			chartStats.ChartAreas[0].AxisX.Interval = GetDateTimeInterval();
 			chartStats.ChartAreas[0].AxisX.IntervalType = GetDateTimeIntervalType();
 
-			chartStats.Series[0].ChartType = chartStacked ? SeriesChartType.StackedColumn : SeriesChartType.Column;
+			chartStats.Series[0].ChartType = chartStats.Series[1].ChartType = chartStacked ? SeriesChartType.StackedColumn : SeriesChartType.Column;
 
 			chartStats.Titles[0].Font = new Font("Arial", 10, FontStyle.Bold);
 
@@ -1535,7 +1536,7 @@ namespace NLStatsIo
 			chartStats.ChartAreas[0].AxisY.LabelAutoFitMinFontSize = 8;
 			chartStats.ChartAreas[0].AxisY.IntervalAutoMode = IntervalAutoMode.VariableCount;
 			chartStats.ChartAreas[0].AxisY.Title = FormatChartAxisYTitle();
-			chartStats.ChartAreas[0].AxisY.Maximum = (double) ((stats.Data.maxIn > stats.Data.maxOut ? stats.Data.maxIn : stats.Data.maxOut) / GetAxisYDivider());
+			chartStats.ChartAreas[0].AxisY.Maximum = (double) (maxHyperValue / GetAxisYDivider());
 
 			chartStats.ChartAreas[0].AxisX.IsMarginVisible = true;
 

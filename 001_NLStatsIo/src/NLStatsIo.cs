@@ -83,7 +83,7 @@ namespace NLStatsIo
 		public override bool Equals(object o)
 		{
 			// Only an exact StatsIpPair matches; any other type returns false.
-			if (o.GetType() != typeof(StatsIpPair)) return false;
+			if (o == null || o.GetType() != typeof(StatsIpPair)) return false;
 			return this == (StatsIpPair)o;
 		}
 		public override int GetHashCode()
@@ -135,11 +135,13 @@ namespace NLStatsIo
 		}
 		public static bool operator ==(StatsIpPair x, StatsIpPair y)
 		{
+			if (object.ReferenceEquals(x, null) || object.ReferenceEquals(y, null))
+				return object.ReferenceEquals(x, y);
 			return (x.ip1 == y.ip1 && x.ip2 == y.ip2);
 		}
 		public static bool operator !=(StatsIpPair x, StatsIpPair y)
 		{
-			return (x.ip1 != y.ip1 || x.ip2 != y.ip2);
+			return !(x == y);
 		}
 		/// <summary>
 		/// LocalIp, Ip1 and Start all read and write ip1, and RemoteIp, Ip2 and End all use ip2, so
@@ -176,11 +178,11 @@ namespace NLStatsIo
 			set { ip2 = value; }
 		}
 		/// <summary>
-		/// An empty string on either side prints as "Any address".
+		/// An empty or null string on either side prints as "Any address".
 		/// </summary>
 		public override string ToString()
 		{
-			return (ip1.Length > 0 ? ip1 : "Any address") + " - " + (ip2.Length > 0 ? ip2 : "Any address");
+			return (!String.IsNullOrEmpty(ip1) ? ip1 : "Any address") + " - " + (!String.IsNullOrEmpty(ip2) ? ip2 : "Any address");
 		}
 	}
 

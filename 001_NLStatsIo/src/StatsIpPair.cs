@@ -73,12 +73,14 @@ namespace NLStatsIo
         
         public static bool operator==(StatsIpPair x, StatsIpPair y)
         {
+            if (object.ReferenceEquals(x, null) || object.ReferenceEquals(y, null))
+                return object.ReferenceEquals(x, y);
             return x.Ip1 == y.Ip1 && x.Ip2 == y.Ip2;
         }
 
         public static bool operator!=(StatsIpPair x, StatsIpPair y)
         {
-            return x.ip1 != y.ip1 || x.ip2 != y.ip2;
+            return !(x == y);
         }
 
         public string LocalIp
@@ -119,8 +121,8 @@ namespace NLStatsIo
 
         public override string ToString()
         {
-            // An empty address shows as "Any address"; a null address throws.
-            return (ip1.Length>0?ip1:"Any address") + " - " + (ip2.Length>0?ip2:"Any address");
+            // An empty or null address shows as "Any address".
+            return (!String.IsNullOrEmpty(ip1)?ip1:"Any address") + " - " + (!String.IsNullOrEmpty(ip2)?ip2:"Any address");
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the chart library's Chart control: a plain renderer replacement, because Mono's
 // copy throws NotImplementedException. It draws the first title, a plot of columns (side by side,
-// or stacked when the first series is StackedColumn) with their labels, the X axis labels, the axis
+// or stacked when every shown series is StackedColumn) with their labels, the X axis labels, the axis
 // titles and a row of custom legend items. One layout method serves painting, SaveImage and
 // HitTest, so a hit test answers from where the chart painted.
 using System.Collections.Generic;
@@ -367,7 +367,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     return layout;
                 }
 
-                bool stacked = Series[0].ChartType == SeriesChartType.StackedColumn;
+                bool stacked = shown.TrueForAll(series => series.ChartType == SeriesChartType.StackedColumn);
                 double max = (area != null) ? area.AxisY.Maximum : double.NaN;
                 if (double.IsNaN(max) || (max <= 0))
                 {
