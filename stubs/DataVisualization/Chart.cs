@@ -1,7 +1,7 @@
 // Stand-in for the chart library's Chart control: a plain renderer replacement, because Mono's
 // copy throws NotImplementedException. It draws the first title, a plot of columns (side by side,
-// or stacked when every shown series is StackedColumn) with their labels, the X axis labels, the axis
-// titles and a row of custom legend items. One layout method serves painting, SaveImage and
+// or stacked when every shown series is StackedColumn) with their labels, the X axis labels, the
+// axis titles and a row of custom legend items. One layout method serves painting, SaveImage and
 // HitTest, so a hit test answers from where the chart painted.
 using System.Collections.Generic;
 using System.ComponentModel;
