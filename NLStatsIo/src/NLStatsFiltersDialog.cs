@@ -55,13 +55,13 @@ namespace NLStatsIo
             return (str == null ? "null" : str);
         }
 
-        private void GetClientData(NLBaseClient _bc)
+        private void GetClientData(NLBaseClient baseClient)
         {
             //get all local users and groups
-            string usersAndGroups = _bc.LocalUsersAndGroups;
-            XmlDocument docTemp = new XmlDocument();
-            docTemp.LoadXml(usersAndGroups);
-            XmlNodeList nodeList = docTemp.GetElementsByTagName("user");
+            string usersAndGroups = baseClient.LocalUsersAndGroups;
+            XmlDocument usersDoc = new XmlDocument();
+            usersDoc.LoadXml(usersAndGroups);
+            XmlNodeList nodeList = usersDoc.GetElementsByTagName("user");
 
             foreach (XmlNode n in nodeList)
             {
@@ -73,7 +73,7 @@ namespace NLStatsIo
                 comboBoxUsers.Items.Add(new StatsUserGroup(name, sid));
             }
 
-            IXMLDOMDocument2 nlSettings = (IXMLDOMDocument2)_bc.SettingsXmlDocument;
+            IXMLDOMDocument2 nlSettings = (IXMLDOMDocument2)baseClient.SettingsXmlDocument;
             {
                 // Apps - get full path of all known applications
                 IXMLDOMNodeList pathList = nlSettings.selectNodes("nl/app-list/app/path");
@@ -82,30 +82,30 @@ namespace NLStatsIo
                     // The second argument is passed as 55 here, while LoadFilters passes 50 for
                     // the same path type. Duplicate checks compare Path only, so the two values do
                     // not affect matching.
-                    comboBoxApps.Items.Add(new NLStatsIo.PathFitter(pathList.get_item(i).text, 55));
+                    comboBoxApps.Items.Add(new PathFitter(pathList.get_item(i).text, 55));
                 }
 
                 // Zones - load defined zones
                 IXMLDOMNodeList zoneList = nlSettings.selectNodes("nl/zone-list/zone");
                 for (int i = 0; i < zoneList.length; i++)
                 {
-                    StatsZone z = new StatsZone(zoneList.get_item(i).attributes.getNamedItem("id").text);
+                    StatsZone zone = new StatsZone(zoneList.get_item(i).attributes.getNamedItem("id").text);
                     IXMLDOMNodeList zoneRangeList = zoneList.get_item(i).selectNodes("ip-range");
 
                     for (int j = 0; j < zoneRangeList.length; j++)
                     {
-                        StatsIpPair ip = new StatsIpPair();
+                        StatsIpPair range = new StatsIpPair();
                         // A range is read either from addr/mask or from start/end. If neither
                         // attribute is present, an empty StatsIpPair is still added to the zone.
                         if (zoneRangeList.get_item(j).attributes.getNamedItem("addr") != null)
-                            ip.FromNetworkMask(zoneRangeList.get_item(j).attributes.getNamedItem("addr").text,
+                            range.FromNetworkMask(zoneRangeList.get_item(j).attributes.getNamedItem("addr").text,
                                 zoneRangeList.get_item(j).attributes.getNamedItem("mask").text);
                         else if (zoneRangeList.get_item(j).attributes.getNamedItem("start") != null)
-                            ip = new StatsIpPair(zoneRangeList.get_item(j).attributes.getNamedItem("start").text,
+                            range = new StatsIpPair(zoneRangeList.get_item(j).attributes.getNamedItem("start").text,
                                 zoneRangeList.get_item(j).attributes.getNamedItem("end").text);
-                        z.AddIpRange(ip);
+                        zone.AddIpRange(range);
                     }
-                    comboBoxZones.Items.Add(z);
+                    comboBoxZones.Items.Add(zone);
                 }
             }
         }
@@ -184,10 +184,7 @@ namespace NLStatsIo
             {
                 Filters.Zones = new List<StatsZone>();
                 for (int i = 0; i < listBoxZones.Items.Count; i++)
-                {
-                    StatsZone z = (StatsZone)listBoxZones.Items[i];
-                    Filters.Zones.Add(z);
-                }
+                    Filters.Zones.Add((StatsZone)listBoxZones.Items[i]);
             }
         }
         #endregion
@@ -214,8 +211,8 @@ namespace NLStatsIo
 
                 for (int i = 0; i < listBoxZones.Items.Count; i++)
                 {
-                    StatsZone z = (StatsZone)listBoxZones.Items[i];
-                    if (selectedZone.Id == z.Id)
+                    StatsZone zone = (StatsZone)listBoxZones.Items[i];
+                    if (selectedZone.Id == zone.Id)
                         exists = true;
                 }
 
@@ -361,11 +358,11 @@ namespace NLStatsIo
             // A pair is added when at least one side has text, so either the local or the remote
             // side may be empty.
             if ((textBoxLocalIp.TextLength == 0) && (textBoxRemoteIp.TextLength == 0)) return;
-            StatsIpPair ri = new StatsIpPair(textBoxLocalIp.Text, textBoxRemoteIp.Text);
+            StatsIpPair pair = new StatsIpPair(textBoxLocalIp.Text, textBoxRemoteIp.Text);
             // Contains uses the item's Equals. Whether two pairs built from the same text count as
             // duplicates depends on StatsIpPair.
-            if (!listBoxIps.Items.Contains(ri))
-                listBoxIps.Items.Add(ri);
+            if (!listBoxIps.Items.Contains(pair))
+                listBoxIps.Items.Add(pair);
         }
 
         private void buttonClear_Click(object sender, EventArgs e)

@@ -58,7 +58,7 @@ namespace NLStatsIo
 		private System.Windows.Forms.Button buttonShowChartSorting;
 		private System.Windows.Forms.ComboBox comboBoxSortByType;
 		private System.Windows.Forms.ComboBox comboBoxIntervalUnits;
-		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.GroupBox groupBoxChartOptions;
 
 		#endregion Private Members
 
@@ -513,27 +513,19 @@ namespace NLStatsIo
 
 							// Interval ends are inclusive. The period runs to one unit past Time2,
 							// so a Day interval from the 1st to the 3rd spans 3·86400 s.
-							TimeSpan t1 = stats.Time2.AddDays(1) - stats.Time;
-
-							return (ulong)t1.TotalSeconds;
+							return (ulong)(stats.Time2.AddDays(1) - stats.Time).TotalSeconds;
 
 						case StatsIntervalType.Hour:
 
-							TimeSpan t2 = stats.Time2.AddHours(1) - stats.Time;
-
-							return (ulong)t2.TotalSeconds;
+							return (ulong)(stats.Time2.AddHours(1) - stats.Time).TotalSeconds;
 
 						case StatsIntervalType.Month:
 
-							TimeSpan t3 = stats.Time2.AddMonths(1) - stats.Time;
-
-							return (ulong)t3.TotalSeconds;
+							return (ulong)(stats.Time2.AddMonths(1) - stats.Time).TotalSeconds;
 
 						case StatsIntervalType.Year:
 
-							TimeSpan t4 = stats.Time2.AddYears(1) - stats.Time;
-
-							return (ulong)t4.TotalSeconds;
+							return (ulong)(stats.Time2.AddYears(1) - stats.Time).TotalSeconds;
 
 					}
 
@@ -624,7 +616,7 @@ namespace NLStatsIo
 
 			while (MaxNum / (2 * divider) >= 1024)
 			{
-				divider = (ulong)(divider * 1024);
+				divider = divider * 1024;
 			}
 
 			return divider;
@@ -1498,9 +1490,9 @@ namespace NLStatsIo
 
 		private string FormatFiltersLinkText()
 		{
-			string lv = this.FormatFiltersLinkTextLong();
+			string longText = this.FormatFiltersLinkTextLong();
 			// An empty filter description shows the "no filters" text instead of a bare label.
-			return this.GetLangString("LBL_STATS_FILTERS", "Filters") + ": " + ((lv.Length == 0) ? this.GetLangString("STR_STATS_NO_FILTERS_SPECIFIED", "No filters specified.") : lv);
+			return this.GetLangString("LBL_STATS_FILTERS", "Filters") + ": " + ((longText.Length == 0) ? this.GetLangString("STR_STATS_NO_FILTERS_SPECIFIED", "No filters specified.") : longText);
 		}
 
 		private string FormatChartAxisYTitle()
@@ -1573,7 +1565,6 @@ namespace NLStatsIo
 			}
 
 			double AxisYDivider = this.GetAxisYDivider();
-			int AxisXMultiplier = this.GetAxisXMultiplier();
 
 			chartStats.ChartAreas.Clear();
 			chartStats.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea());
@@ -1594,8 +1585,8 @@ namespace NLStatsIo
 
 			// Totals are shown in the same unit as the Y axis. For example, totIn = 5242880 with
 			// divider 1048576 reads "5.00 MB".
-			chartStats.Legends[0].CustomItems[0].Name = GetLangString("LBL_STATS_DOWNLOAD", "Download") + " (" + GetLangString("LBL_STATS_TOTAL", "Total") + " " + ((double)(stats.Data.totIn / AxisYDivider)).ToString("F") + " " + this.FormatChartAxisYUnits() + ")";
-			chartStats.Legends[0].CustomItems[1].Name = GetLangString("LBL_STATS_UPLOAD", "Upload") + " (" + GetLangString("LBL_STATS_TOTAL", "Total") + " " + ((double)(stats.Data.totOut / AxisYDivider)).ToString("F") + " " + this.FormatChartAxisYUnits() + ")";
+			chartStats.Legends[0].CustomItems[0].Name = GetLangString("LBL_STATS_DOWNLOAD", "Download") + " (" + GetLangString("LBL_STATS_TOTAL", "Total") + " " + (stats.Data.totIn / AxisYDivider).ToString("F") + " " + this.FormatChartAxisYUnits() + ")";
+			chartStats.Legends[0].CustomItems[1].Name = GetLangString("LBL_STATS_UPLOAD", "Upload") + " (" + GetLangString("LBL_STATS_TOTAL", "Total") + " " + (stats.Data.totOut / AxisYDivider).ToString("F") + " " + this.FormatChartAxisYUnits() + ")";
 
 		}
 
@@ -1614,8 +1605,8 @@ namespace NLStatsIo
 
 			for (int i = 0; i < stats.Data.dataIn.Length; i++)
 			{
-				double y1 = (double)(stats.Data.dataIn[i] / AxisYDivider);
-				double y2 = (double)(stats.Data.dataOut[i] / AxisYDivider);
+				double y1 = stats.Data.dataIn[i] / AxisYDivider;
+				double y2 = stats.Data.dataOut[i] / AxisYDivider;
 
 				if (stats.Sort == StatsSortBy.Time)
 				{
@@ -2128,9 +2119,9 @@ namespace NLStatsIo
 
 			// The Y maximum considers only enabled series, so hiding the larger series rescales
 			// the axis to the one still shown.
-			ulong ZMIn = this.chartStats.Series["DL"].Enabled ? this.stats.Data.maxIn : 0;
-			ulong ZMOut = this.chartStats.Series["UL"].Enabled ? this.stats.Data.maxOut : 0;
-			ulong ZMax = (ZMIn > ZMOut) ? ZMIn : ZMOut;
+			ulong shownMaxIn = this.chartStats.Series["DL"].Enabled ? this.stats.Data.maxIn : 0;
+			ulong shownMaxOut = this.chartStats.Series["UL"].Enabled ? this.stats.Data.maxOut : 0;
+			ulong shownMax = (shownMaxIn > shownMaxOut) ? shownMaxIn : shownMaxOut;
 
 			this.chartStats.AntiAliasing = System.Windows.Forms.DataVisualization.Charting.AntiAliasingStyles.All;
             this.chartStats.TextAntiAliasingQuality = System.Windows.Forms.DataVisualization.Charting.TextAntiAliasingQuality.High;
@@ -2189,7 +2180,7 @@ namespace NLStatsIo
 				this.chartStats.Legends[0].CustomItems[1].BackHatchStyle = System.Windows.Forms.DataVisualization.Charting.ChartHatchStyle.Percent25;
 			}
 
-			this.chartStats.ChartAreas[0].AxisY.Maximum = ((ZMax) / (this.GetAxisYDivider()));
+			this.chartStats.ChartAreas[0].AxisY.Maximum = ((shownMax) / (this.GetAxisYDivider()));
 
 			this.chartStats.ChartAreas[0].AxisY2.Enabled = (this.chartShowbits == true) ? System.Windows.Forms.DataVisualization.Charting.AxisEnabled.True : System.Windows.Forms.DataVisualization.Charting.AxisEnabled.False;
 
@@ -2199,7 +2190,7 @@ namespace NLStatsIo
 				this.chartStats.ChartAreas[0].AxisY2.ScaleBreakStyle.Enabled = true;
 				// The bits axis reuses the byte divider with the maximum times 8, so 1 MB on the
 				// left axis lines up with 8 Mbit on the right.
-				this.chartStats.ChartAreas[0].AxisY2.Maximum = ((ZMax * 8) / (this.GetAxisYDivider()));
+				this.chartStats.ChartAreas[0].AxisY2.Maximum = ((shownMax * 8) / (this.GetAxisYDivider()));
 				this.chartStats.ChartAreas[0].AxisY2.Title = this.FormatChartAxisY2Title();
 			}
 
@@ -2241,7 +2232,7 @@ namespace NLStatsIo
             this.chartStats.ChartAreas[0].AxisY.LabelAutoFitMinFontSize = 7;
 			this.chartStats.ChartAreas[0].AxisY.IntervalAutoMode = System.Windows.Forms.DataVisualization.Charting.IntervalAutoMode.VariableCount;
 			this.chartStats.ChartAreas[0].AxisY.Title = this.FormatChartAxisYTitle();
-			this.chartStats.ChartAreas[0].AxisY.Maximum = ZMax / this.GetAxisYDivider();
+			this.chartStats.ChartAreas[0].AxisY.Maximum = shownMax / this.GetAxisYDivider();
 			this.chartStats.ChartAreas[0].AxisX.IsMarginVisible = true;
 			this.chartStats.ChartAreas[0].AxisX.Title = this.FormatChartAxisXTitle();
 			this.chartStats.ChartAreas[0].IsSameFontSizeForAllAxes = false;
@@ -2368,7 +2359,7 @@ namespace NLStatsIo
 			if (sfd.ShowDialog() == DialogResult.OK)
 			{
 
-				TextWriter fs = new StreamWriter(sfd.FileName);
+				TextWriter writer = new StreamWriter(sfd.FileName);
 
 				string line = "DataIn,DataOut,TimeStart,DateStart,TimeEnd,DateEnd";
 
@@ -2382,7 +2373,7 @@ namespace NLStatsIo
 					line += ",User";
 				}
 
-				fs.WriteLine(line);
+				writer.WriteLine(line);
 
 				for (int i = 0; i < stats.Data.dataIn.Length; i++)
 				{
@@ -2417,11 +2408,11 @@ namespace NLStatsIo
 							line += ", " + stats.Data.axisXDesc[i];
 						}
 
-						fs.WriteLine(line);
+						writer.WriteLine(line);
 					}
 				}
 
-				fs.Close();
+				writer.Close();
 
 			}
 		}
@@ -2434,15 +2425,15 @@ namespace NLStatsIo
 				return;
 			}
 
-			StatsSortBy sb = ((StatsSortByWrapper)this.comboBoxSortByType.SelectedItem).SortBy;
+			StatsSortBy sortBy = ((StatsSortByWrapper)this.comboBoxSortByType.SelectedItem).SortBy;
 			// The control limits this to 1 to 1000, so the LIMIT clause is always positive. A
 			// reload happens only if the sort or row count changed.
-			ulong mnor = (ulong)this.numericUpDownRows.Value;
+			ulong maxNumOfRows = (ulong)this.numericUpDownRows.Value;
 
-			if (sb != this.stats.Sort || mnor != this.stats.MaxNumOfRows)
+			if (sortBy != this.stats.Sort || maxNumOfRows != this.stats.MaxNumOfRows)
 			{
-				this.stats.MaxNumOfRows = mnor;
-				this.stats.Sort = sb;
+				this.stats.MaxNumOfRows = maxNumOfRows;
+				this.stats.Sort = sortBy;
 				GetAndDisplayStats();
 			}
 
@@ -2451,10 +2442,10 @@ namespace NLStatsIo
 		private void buttonShowChartInterval_Click(object sender, EventArgs e)
 		{
 
-			DateTime tt = dateTimePickerStartTime.Value;
-			DateTime dt = dateTimePickerStartDate.Value;
-			DateTime tf = dateTimePickerEndTime.Value;
-			DateTime df = dateTimePickerEndDate.Value;
+			DateTime startTime = dateTimePickerStartTime.Value;
+			DateTime startDate = dateTimePickerStartDate.Value;
+			DateTime endTime = dateTimePickerEndTime.Value;
+			DateTime endDate = dateTimePickerEndDate.Value;
 
 			if (comboBoxIntervalUnits.SelectedItem == null)
 			{
@@ -2465,14 +2456,14 @@ namespace NLStatsIo
 
 			// The interval must start strictly before it ends. When the dates are equal, the start
 			// time must be before the end time.
-			if ((dt > df) || ((dt == df) && tt >= tf))
+			if ((startDate > endDate) || ((startDate == endDate) && startTime >= endTime))
 			{
 				MessageBox.Show(this.GetLangString("MSQ_STATS_INVALID_TIME_DATE", "Invalid time/date."), "NetLimiter 3");
 				return;
 			}
 
-			DateTime t1;
-			DateTime t2;
+			DateTime intervalStart;
+			DateTime intervalEnd;
 
 			switch (intervalUnits)
 			{
@@ -2480,34 +2471,34 @@ namespace NLStatsIo
 				case StatsIntervalType.Day:
 					// Formatting to a short date and parsing it back with the current culture
 					// drops the time of day, leaving midnight.
-					t1 = DateTime.Parse(dt.ToShortDateString());
-					t2 = DateTime.Parse(df.ToShortDateString());
+					intervalStart = DateTime.Parse(startDate.ToShortDateString());
+					intervalEnd = DateTime.Parse(endDate.ToShortDateString());
 					break;
 
 				case StatsIntervalType.Hour:
-					t1 = DateTime.Parse(dt.ToShortDateString()).AddHours(tt.Hour);
-					t2 = DateTime.Parse(df.ToShortDateString()).AddHours(tf.Hour);
+					intervalStart = DateTime.Parse(startDate.ToShortDateString()).AddHours(startTime.Hour);
+					intervalEnd = DateTime.Parse(endDate.ToShortDateString()).AddHours(endTime.Hour);
 					break;
 
 				case StatsIntervalType.Month:
-					t1 = DateTime.Parse(dt.ToShortDateString()).AddDays(-dt.Day + 1);
-					t2 = DateTime.Parse(df.ToShortDateString()).AddDays(-df.Day + 1);
+					intervalStart = DateTime.Parse(startDate.ToShortDateString()).AddDays(-startDate.Day + 1);
+					intervalEnd = DateTime.Parse(endDate.ToShortDateString()).AddDays(-endDate.Day + 1);
 					break;
 
 				case StatsIntervalType.Year:
-					t1 = DateTime.Parse(dt.ToShortDateString()).AddDays(-dt.Day + 1).AddMonths(-dt.Month + 1);
-					t2 = DateTime.Parse(df.ToShortDateString()).AddDays(-df.Day + 1).AddMonths(-df.Month + 1);
+					intervalStart = DateTime.Parse(startDate.ToShortDateString()).AddDays(-startDate.Day + 1).AddMonths(-startDate.Month + 1);
+					intervalEnd = DateTime.Parse(endDate.ToShortDateString()).AddDays(-endDate.Day + 1).AddMonths(-endDate.Month + 1);
 					break;
 
 				default:
-					t1 = t2 = DateTime.Now;
+					intervalStart = intervalEnd = DateTime.Now;
 					break;
 
 			}
 
 			// Rounding to the chosen unit can make both ends equal. For example, two times on the
 			// same day with Day units collapse to one instant and are rejected.
-			if (t1 == t2)
+			if (intervalStart == intervalEnd)
 			{
 				MessageBox.Show(this.GetLangString("MSQ_STATS_INVALID_TIME_DATE", "Invalid time/date."), "NetLimiter 3");
 				return;
@@ -2515,19 +2506,19 @@ namespace NLStatsIo
 
 			if (stats == null)
 			{
-				this.stats = new Stats(StatsType.Interval, t1, t2, intervalUnits);
+				this.stats = new Stats(StatsType.Interval, intervalStart, intervalEnd, intervalUnits);
 			}
 			else
 			{
 
 				// An identical interval is not reloaded.
-				if (t1 == stats.Time && t2 == stats.Time2 && intervalUnits == stats.IntType)
+				if (intervalStart == stats.Time && intervalEnd == stats.Time2 && intervalUnits == stats.IntType)
 				{
 					return;
 				}
 
-				this.stats.Time = t1;
-				this.stats.Time2 = t2;
+				this.stats.Time = intervalStart;
+				this.stats.Time2 = intervalEnd;
 				this.stats.Type = StatsType.Interval;
 				this.stats.IntType = intervalUnits;
 
@@ -2582,13 +2573,13 @@ namespace NLStatsIo
 			this.dateTimePickerStartDate = new System.Windows.Forms.DateTimePicker();
 			this.buttonSave = new System.Windows.Forms.Button();
 			this.buttonExport = new System.Windows.Forms.Button();
-			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.groupBoxChartOptions = new System.Windows.Forms.GroupBox();
 			this.groupBoxSorting.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownRows)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.chartStats)).BeginInit();
 			this.groupBoxTimePeriod.SuspendLayout();
 			this.groupBoxTimeInterval.SuspendLayout();
-			this.groupBox1.SuspendLayout();
+			this.groupBoxChartOptions.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// groupBoxSorting
@@ -2962,25 +2953,25 @@ namespace NLStatsIo
 			this.buttonExport.UseVisualStyleBackColor = true;
 			this.buttonExport.Click += new System.EventHandler(this.buttonExport_Click);
 			// 
-			// groupBox1
+			// groupBoxChartOptions
 			// 
-			this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.groupBox1.Controls.Add(this.checkBoxShowBits);
-			this.groupBox1.Controls.Add(this.checkBoxStacked);
-			this.groupBox1.Controls.Add(this.checkBoxScaleBreak);
-			this.groupBox1.Controls.Add(this.checkBox3D);
-			this.groupBox1.Location = new System.Drawing.Point(489, 416);
-			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new System.Drawing.Size(239, 79);
-			this.groupBox1.TabIndex = 18;
-			this.groupBox1.TabStop = false;
+			this.groupBoxChartOptions.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.groupBoxChartOptions.Controls.Add(this.checkBoxShowBits);
+			this.groupBoxChartOptions.Controls.Add(this.checkBoxStacked);
+			this.groupBoxChartOptions.Controls.Add(this.checkBoxScaleBreak);
+			this.groupBoxChartOptions.Controls.Add(this.checkBox3D);
+			this.groupBoxChartOptions.Location = new System.Drawing.Point(489, 416);
+			this.groupBoxChartOptions.Name = "groupBoxChartOptions";
+			this.groupBoxChartOptions.Size = new System.Drawing.Size(239, 79);
+			this.groupBoxChartOptions.TabIndex = 18;
+			this.groupBoxChartOptions.TabStop = false;
 			// 
 			// NLStatsForm
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.ClientSize = new System.Drawing.Size(733, 501);
-			this.Controls.Add(this.groupBox1);
+			this.Controls.Add(this.groupBoxChartOptions);
 			this.Controls.Add(this.buttonExport);
 			this.Controls.Add(this.groupBoxTimeInterval);
 			this.Controls.Add(this.groupBoxTimePeriod);
@@ -3004,8 +2995,8 @@ namespace NLStatsIo
 			this.groupBoxTimePeriod.ResumeLayout(false);
 			this.groupBoxTimeInterval.ResumeLayout(false);
 			this.groupBoxTimeInterval.PerformLayout();
-			this.groupBox1.ResumeLayout(false);
-			this.groupBox1.PerformLayout();
+			this.groupBoxChartOptions.ResumeLayout(false);
+			this.groupBoxChartOptions.PerformLayout();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 
