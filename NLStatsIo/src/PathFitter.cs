@@ -14,10 +14,10 @@ namespace NLStatsIo
 			set { path = value; }
 		}
 
-		public PathFitter( string p , int c )
+		public PathFitter( string path , int chars )
 		{
-			path = p;
-			chars = c;
+			this.path = path;
+			this.chars = chars;
 		}
 
 		/// <summary>
@@ -27,10 +27,8 @@ namespace NLStatsIo
 		/// </summary>
 		public override string ToString(){
 			if ( path.Length > chars ){
-				string s;
 				int del = path.Length - chars;
-				s = path.Remove( ( path.Length - del ) / 2 , path.Length - ( ( path.Length - del ) / 2 ) ) + " ... " + path.Remove( 0 , ( path.Length + del ) / 2 );
-				return s;
+				return path.Remove( ( path.Length - del ) / 2 , path.Length - ( ( path.Length - del ) / 2 ) ) + " ... " + path.Remove( 0 , ( path.Length + del ) / 2 );
 			}
 			return path;
 		}

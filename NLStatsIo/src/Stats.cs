@@ -38,7 +38,7 @@ namespace NLStatsIo
         /// <summary>
         /// Range query from time to time2 with the given interval, sorted by time.
         /// </summary>
-        public Stats(StatsType type, DateTime time, DateTime time2, StatsIntervalType iType)
+        public Stats(StatsType type, DateTime time, DateTime time2, StatsIntervalType intType)
         {
             this.time = time;
             this.time2 = time2;
@@ -46,7 +46,7 @@ namespace NLStatsIo
 
             this.sort = StatsSortBy.Time;
 
-            this.intType = iType;
+            this.intType = intType;
 
             this.maxNumRows = 10; // Default is 10
         }

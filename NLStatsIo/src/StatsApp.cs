@@ -7,9 +7,9 @@ namespace NLStatsIo
     {
         private string path;
 
-        public StatsApp(string p)
+        public StatsApp(string path)
         {
-            path = p;
+            this.path = path;
         }
 
         public string Path

@@ -29,7 +29,7 @@ namespace NLStatsIo
             dataOut = new UInt64[numOfValues];
             axisXDesc = new string[numOfValues];
 
-            maxIn = minIn = maxOut = minOut = totIn = totOut = (UInt64)0;
+            maxIn = minIn = maxOut = minOut = totIn = totOut = 0;
         }
     }
 }

@@ -14,8 +14,7 @@ namespace NLStatsIo
         private List<StatsIpPair> ipsCnn;
         private List<StatsIpPair> ipRanges;
         /// <summary>
-        /// IpRanges and IpRangesRem hold separate sets of ranges; the names point to local and
-        /// remote ends.
+        /// Remote address ranges to include (IpRanges) and to exclude (IpRangesRem).
         /// </summary>
         private List<StatsIpPair> ipRangesRem;
         private StatsDataType dataType;

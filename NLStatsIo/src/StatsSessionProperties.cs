@@ -21,10 +21,7 @@ namespace NLStatsIo
         private string conditions;     // Conditions separatetly from FROM clause
         private string tables;         // Tables separatetly from FROM clause
         private string columns;        // Select columns
-        /// <summary>
-        /// Position counts bits, not bytes.
-        /// </summary>
-        private UInt64 pos;       // Position after separators (bits)
+        private UInt64 pos;       // Index of the value that the next answer fills
         private UInt64 numSels;   // Num of selects separatetly
 
         public UInt64 Position
