@@ -1565,6 +1565,7 @@ namespace NLStatsIo
 			}
 
 			double AxisYDivider = this.GetAxisYDivider();
+			int AxisXMultiplier = this.GetAxisXMultiplier();
 
 			chartStats.ChartAreas.Clear();
 			chartStats.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea());
